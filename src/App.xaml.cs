@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace C_CorA
+{
+    public partial class App : Application
+    {
+    }
+}
