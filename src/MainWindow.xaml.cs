@@ -466,7 +466,7 @@ namespace C_CorA
                             int d = 0;
                             while(d < kk)
                             {
-                                if(pp11[ttt] < pppp1[d])
+                                if(double.Parse(strList[ttt + 1]) < pppp1[d])
                                 {
                                     break;
                                 }
@@ -553,7 +553,7 @@ namespace C_CorA
                             int d = 0;
                             while (d < kk)
                             {
-                                if (pp11[ttt] < pppp1[d])
+                                if (double.Parse(strList[ttt + 1]) < pppp1[d])
                                 {
                                     break;
                                 }
