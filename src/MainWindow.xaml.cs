@@ -48,7 +48,6 @@ namespace C_CorA
             myText += "Start calculation.\n";
             RichtxtboxInput(myText, rtb);
             this.btn2.IsEnabled = false;
-            MessageBox.Show("Save to " + p_o);
             StreamReader str1 = new StreamReader(p_1, Encoding.Default);
             StreamReader str2 = new StreamReader(p_2, Encoding.Default);
             if (RowCount < RowCount2)
@@ -57,6 +56,7 @@ namespace C_CorA
                 str2 = new StreamReader(p_1, Encoding.Default);
                 p_o = p2 + ".coe.out.txt";
             }
+            MessageBox.Show("Save to " + p_o);
             FileStream path = new FileStream(p_o, FileMode.Create);
             StreamWriter sw = null;
             sw = new StreamWriter(path);
@@ -111,7 +111,7 @@ namespace C_CorA
                     for (int r1asct2 = 0; r1asct2 < t2[r1ascti].Length; r1asct2++)
                     {
                         int s1 = 0, s2 = 0;
-                        while (s1 < ssc[r1asct1].Length && t2[r1ascti][r1asct2] <= ssc[r1asct1][s1])
+                        while (s1 < ssc[r1asct1].Length && t2[r1ascti][r1asct2] >= ssc[r1asct1][s1])
                         {
                             if (t2[r1ascti][r1asct2] == ssc[r1asct1][s1])
                             {
@@ -145,7 +145,7 @@ namespace C_CorA
                     for (int r1j = 0; r1j < t1.Length; r1j++)
                     {
                         int s1 = 0, s2 = 0;
-                        while (s1 < ssc[r1i].Length && t1[r1j] <= ssc[r1i][s1])
+                        while (s1 < ssc[r1i].Length && t1[r1j] >= ssc[r1i][s1])
                         {
                             if(t1[r1j]== ssc[r1i][s1])
                             {
