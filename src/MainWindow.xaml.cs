@@ -58,8 +58,7 @@ namespace C_CorA
             }
             MessageBox.Show("Save to " + p_o);
             FileStream path = new FileStream(p_o, FileMode.Create);
-            StreamWriter sw = null;
-            sw = new StreamWriter(path);
+            StreamWriter sw = new StreamWriter(path);
             int[] el = new int[kk];
             for (int cc = 1; cc <= kk; cc++)
             {
@@ -74,8 +73,8 @@ namespace C_CorA
             int kkk1 = 0;
             for (int kk1 = 1; kk1 <= kk / 2; kk1++)
             {
-                string[] jj1 = Regex.Split(GetCom<int>(el, kk1), "\n");
-                myText += GetCom<int>(el, kk1) + "\n";
+                string[] jj1 = Regex.Split(GetCom(el, kk1), "\n");
+                myText += GetCom(el, kk1) + "\n";
                 
                 for (int jj11 = 0; jj11 < jj1.Length - 1; jj11++)
                 {
@@ -166,7 +165,7 @@ namespace C_CorA
                 {
                     for (int ra = 0; ra < r1.Length; ra++)
                     {
-                        double ts = Math.Abs(Pearson(r1asct[ri], r1[ra], (r1asct[ri].Length)));
+                        double ts = Math.Abs(Pearson(r1asct[ri], r1[ra], r1asct[ri].Length));
                         if (ts > tt)
                         {
                             tt = ts;
@@ -299,9 +298,8 @@ namespace C_CorA
             return com;
         }
 
-        private int[][] Combine(int n, int m, int[] a, int[] b, int Mum)
+        private int[][] Combine(int n, int m, int[] a, int[] b, int M)
         {
-            int M = Mum;
             int lenth = multiplyNumbers(n) / multiplyNumbers(m);
             int[][] resultArray = new int[lenth][];
             for (int i = 0; i < lenth; i++)
@@ -334,8 +332,8 @@ namespace C_CorA
 
         private double Pearson(int[] A, int[] B, int Length)
         {
-            double a = (from aaa in A select aaa).Sum();
-            double b = (from bbb in B select bbb).Sum();
+            double a = A.Sum();
+            double b = B.Sum();
             double c = a / Length;
             double d = b / Length;
             double e = 0, f = 0, g = 0;
@@ -365,13 +363,13 @@ namespace C_CorA
             if (this.tb2.Text != "")
                 p2 = this.tb2.Text;
             int ps = 0;
-            if ((p1 == null || Convert.IsDBNull(p1) || string.IsNullOrEmpty(p1.ToString())))
+            if (string.IsNullOrEmpty(p1))
             {
                 MessageBox.Show("Pease enter path.");
             }
             else
                 ps++;
-            if ((p2 == null || Convert.IsDBNull(p2) || string.IsNullOrEmpty(p2.ToString())))
+            if (string.IsNullOrEmpty(p2))
             {
                 MessageBox.Show("Pease enter path.");
             }
@@ -401,8 +399,7 @@ namespace C_CorA
                 //创建新文件
                 FileStream path = new FileStream(p_1, FileMode.Create);
                 //打包文件，并且创建
-                StreamWriter sw = null;
-                sw = new StreamWriter(path);
+                StreamWriter sw = new StreamWriter(path);
                 kk = int.Parse(this.txkk.Text);
 
                 while ((txt = str1.ReadLine()) != null)
@@ -460,7 +457,7 @@ namespace C_CorA
                                 pppp1[m] = pppp1[m - 1];
                             pppp1[m] = n;
                         }
-                        txt = strList[0].ToString() + "\t";
+                        txt = strList[0] + "\t";
                         for (int ttt = 0; ttt < pp11.Length; ttt++)
                         {
                             int d = 0;
@@ -491,7 +488,6 @@ namespace C_CorA
 
                 path = new FileStream(p_2, FileMode.Create);
                 //打包文件，并且创建
-                sw = null;
                 sw = new StreamWriter(path);
                 while ((txt = str2.ReadLine()) != null)
                 {
@@ -547,7 +543,7 @@ namespace C_CorA
                                 pppp1[m] = pppp1[m - 1];
                             pppp1[m] = n;
                         }
-                        txt = strList[0].ToString() + "\t";
+                        txt = strList[0] + "\t";
                         for (int ttt = 0; ttt < pp11.Length; ttt++)
                         {
                             int d = 0;
@@ -719,8 +715,7 @@ namespace C_CorA
         private void Button_Click_2(object sender, RoutedEventArgs e)
         {
             Application.Current.Shutdown();
-            string aa = System.Windows.Application.ResourceAssembly.Location;
-            System.Diagnostics.Process.Start(aa);
+            System.Diagnostics.Process.Start(Application.ResourceAssembly.Location);
         }
 
         private void Grid_Loaded(object sender, RoutedEventArgs e)
