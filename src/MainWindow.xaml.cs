@@ -92,12 +92,12 @@ namespace C_CorA
             int tj = 0;
             while ((txt = str2.ReadLine()) != null)
             {
-                string[] tb2 = Regex.Split(txt, "\t");
-                int tb2j = tb2.Length - 1;
-                t2[tj] = new int[tb2j];
-                for (int j = 1; j < tb2.Length; j++)
+                string[] strList = Regex.Split(txt, "\t");
+                int tp = strList.Length - 1;
+                t2[tj] = new int[tp];
+                for (int j = 1; j < strList.Length; j++)
                 {
-                    t2[tj][j - 1] = int.Parse(tb2[j]);
+                    t2[tj][j - 1] = int.Parse(strList[j]);
                 }
                 tj++;
             }
@@ -130,12 +130,12 @@ namespace C_CorA
             RichtxtboxInput(myText, rtb);
             while ((txt = str1.ReadLine()) != null)
             {
-                string[] j = Regex.Split(txt, "\t");
-                int tp = j.Length - 1;
+                string[] strList = Regex.Split(txt, "\t");
+                int tp = strList.Length - 1;
                 int[] t1 = new int[tp];
-                for (int i = 1; i < j.Length; i++)
+                for (int i = 1; i < strList.Length; i++)
                 {
-                    t1[i - 1] = int.Parse(j[i]);
+                    t1[i - 1] = int.Parse(strList[i]);
                 }
                 int[][] r1 = new int[kkk1][];
                 for(int r1i=0; r1i<kkk1; r1i++)
@@ -172,7 +172,7 @@ namespace C_CorA
                         }
                     }
                 }
-                string tr = j[0] + "\t" + tt.ToString();
+                string tr = strList[0] + "\t" + tt.ToString();
                 sw.WriteLine(tr);
             }
             RichtxtboxInput(myText, rtb);
